@@ -1,0 +1,14 @@
+namespace Lormemex.Cogs.Visor.ViewModel
+{
+    public class VisorViewModel
+    {
+    }
+
+    public class ViewModelRepository<T>
+    {
+    }
+
+    public class CogsRuntime
+    {
+    }
+}
