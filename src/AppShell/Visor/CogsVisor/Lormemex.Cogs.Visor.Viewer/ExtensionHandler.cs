@@ -25,14 +25,14 @@ namespace Lormemex.Cogs.Visor.Viewer
             {
                 throw new InvalidOperationException("Extension Already loaded");
             }
-            var prefix = "Lormemex.Cogs.Visor.Extensions." + name;
-            var type = prefix + "." + name + "Extension";
+            var assemblyName = "Lormemex.Cogs.Visor.Extensions." + name;
+            var typeName = assemblyName + "." + name + "Extension";
             try
             {
-                var assembly = Assembly.Load(prefix);
-                var module = assembly.GetType(type);
+                var assembly = Assembly.Load(assemblyName);
+                var type = assembly.GetType(typeName);
 
-                var extension = Activator.CreateInstance(module) as IExtension;
+                var extension = Activator.CreateInstance(type) as IExtension;
 
                 if (extension is null)
                 {
